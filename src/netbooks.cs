@@ -1104,9 +1104,9 @@ namespace netbooks
                     ddr = MessageBox.Show("您确定要删除吗?", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                     if (ddr == DialogResult.OK)
                     {
-                        // Descendants go first, then the selected row itself. Rows in the content
-                        // table stay, since they are linked only by title.
+                        // Descendants go first, then the selected row itself.
                         deleteSeleteItem(treeViewCatalog.SelectedNode.Name.ToString());
+                        deleteContentUpdate(treeViewCatalog.SelectedNode.Text.ToString(), "delete from content where contentTitle=@parameter");
                         if (deleteContentID(treeViewCatalog.SelectedNode.Name.ToString(), "delete from catalog1 where CatalogID=@parameter"))
                         {
                           
@@ -1429,18 +1429,16 @@ namespace netbooks
 
                 }
 
-                // Ctrl+Q is bound to the decrease-size button, and Ctrl+M to the increase-size
-                // button below.
                 if (e.Control && e.KeyCode == Keys.Q)
                 {
-                    //减小字体大小
-                    buttonFontSizeMax.PerformClick();
+                    //增大字体大小
+                    buttonFontSizeMin.PerformClick();
 
                 }
                 if (e.Control && e.KeyCode == Keys.M)
                 {
-                    //增大字体大小
-                    buttonFontSizeMin.PerformClick();
+                    //减小字体大小
+                    buttonFontSizeMax.PerformClick();
 
                 }
                 if (e.Control && e.KeyCode == Keys.K)
@@ -2243,7 +2241,7 @@ namespace netbooks
             this.buttonRight.Size = new System.Drawing.Size(26, 26);
             this.buttonRight.TabIndex = 18;
             this.buttonRight.Tag = "";
-            this.toolTipMessage.SetToolTip(this.buttonRight, "左对齐(ctrl+R)");
+            this.toolTipMessage.SetToolTip(this.buttonRight, "右对齐(ctrl+R)");
             this.buttonRight.UseVisualStyleBackColor = true;
             this.buttonRight.Click += new System.EventHandler(this.buttonRight_Click);
             // 
@@ -2275,7 +2273,7 @@ namespace netbooks
             this.buttonLeft.Size = new System.Drawing.Size(26, 26);
             this.buttonLeft.TabIndex = 16;
             this.buttonLeft.Tag = "";
-            this.toolTipMessage.SetToolTip(this.buttonLeft, "右对齐(ctrl+L)");
+            this.toolTipMessage.SetToolTip(this.buttonLeft, "左对齐(ctrl+L)");
             this.buttonLeft.UseVisualStyleBackColor = true;
             this.buttonLeft.Click += new System.EventHandler(this.buttonLeft1_Click);
             // 
