@@ -41,7 +41,9 @@ namespace notebook.Tests
 
         public static object Field(object o, string name)
         {
-            return o.GetType().GetField(name, Any).GetValue(o);
+            Type type = o.GetType();
+            while (type.GetField(name, Any) == null) type = type.BaseType;
+            return type.GetField(name, Any).GetValue(o);
         }
 
         /// <summary>Raises a control's event through its protected On... method.</summary>
@@ -72,6 +74,7 @@ namespace notebook.Tests
         {
             List<string> said = new List<string>();
             Form last = null;
+            Exception failed = null;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
@@ -83,11 +86,16 @@ namespace notebook.Tests
                 // Answered from the message loop, so that a dialog the answer opens is seen too.
                 // A dialog past the answers given is cancelled, and the count below fails.
                 Action<Form> answer = said.Count <= answers.Length ? answers[said.Count - 1] : Cancel;
-                dialog.BeginInvoke((MethodInvoker)delegate { answer(dialog); });
+                dialog.BeginInvoke((MethodInvoker)delegate
+                {
+                    try { answer(dialog); }
+                    catch (Exception e) { failed = e; Cancel(dialog); }
+                });
             };
             timer.Start();
             act();
             timer.Stop();
+            if (failed != null) throw failed;
             Assert.Equal(answers.Length, said.Count);
             return said;
         }
