@@ -128,14 +128,17 @@ namespace notebook.Tests
         /// <summary>Stores a catalog entry or a note, as the form's own SQL does.</summary>
         public static void Row(string table, params string[] values)
         {
-            OleDbParameter[] parms = values.Select(v => new OleDbParameter("@value", OleDbType.VarChar, 100) { Value = v }).ToArray();
-            DBAccessOperation.AddEditDelete("insert into " + table + " values (@a,@b,@c)", parms);
+            DBAccessOperation.AddEditDelete("insert into " + table + " values (@a,@b,@c)", Parms(values));
         }
 
         public static int Count(string sql, params string[] values)
         {
-            OleDbParameter[] parms = values.Select(v => new OleDbParameter("@value", OleDbType.VarChar, 100) { Value = v }).ToArray();
-            return DBAccessOperation.Query(sql, parms).Tables["ds"].Rows.Count;
+            return DBAccessOperation.Query(sql, Parms(values)).Tables["ds"].Rows.Count;
+        }
+
+        static OleDbParameter[] Parms(string[] values)
+        {
+            return values.Select(v => new OleDbParameter("@value", OleDbType.VarChar, 100) { Value = v }).ToArray();
         }
 
         public void Dispose()
