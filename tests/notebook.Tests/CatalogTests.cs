@@ -150,13 +150,10 @@ namespace notebook.Tests
         {
             using (Notebook n = Seeded())
             {
-                MouseEventArgs twice = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0);
-                n.Select(B);
-                Notebook.Raise(n.Tree, "OnMouseDoubleClick", twice);
+                n.DoubleClick(B);
                 Assert.Equal("B", n.Title);
                 Assert.Equal("note of B", n.Editor.Text.Trim());
-                n.Select(A);
-                Notebook.Raise(n.Tree, "OnMouseDoubleClick", twice);
+                n.DoubleClick(A);
                 Assert.Equal("A  (内容为空)", n.Title);
                 Assert.Equal("", n.Editor.Text);
                 Notebook.Raise(n.Editor, "OnClick", EventArgs.Empty);

@@ -72,15 +72,13 @@ namespace notebook.Tests
         {
             using (Notebook n = Seeded())
             {
-                MouseEventArgs twice = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0);
-                n.Select(A);
-                Notebook.Raise(n.Tree, "OnMouseDoubleClick", twice);
+                n.DoubleClick(A);
                 Notebook.Raise(n.Editor, "OnClick", EventArgs.Empty);
                 n.Editor.Text = "words of A";
                 n.Click("buttonSaveDatebase");
                 Assert.EndsWith("保存成功", n.Message);
                 n.Editor.Clear();
-                Notebook.Raise(n.Tree, "OnMouseDoubleClick", twice);
+                n.DoubleClick(A);
                 Assert.Equal("words of A", n.Editor.Text.Trim());
             }
         }

@@ -66,6 +66,13 @@ namespace notebook.Tests
 
         public void Select(string catalogID) { Tree.SelectedNode = Tree.Nodes.Find(catalogID, true).Single(); }
 
+        /// <summary>Selects a catalog entry and double-clicks it.</summary>
+        public void DoubleClick(string catalogID)
+        {
+            Select(catalogID);
+            Raise(Tree, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+        }
+
         /// <summary>
         /// Runs act and hands each modal dialog it opens, in turn, to the next answer. Returns
         /// what each dialog said: a message box's text, another form's caption.
