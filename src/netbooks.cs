@@ -1439,6 +1439,7 @@ namespace netbooks
                 {
                     //减小字体大小
                     buttonFontSizeMax.PerformClick();
+                    e.SuppressKeyPress = true;
 
                 }
                 if (e.Control && e.KeyCode == Keys.K)
@@ -1471,6 +1472,7 @@ namespace netbooks
                 {
                     //居中对齐
                     buttonCenter.PerformClick();
+                    e.SuppressKeyPress = true;
                 }
                 if (e.Control && e.KeyCode == Keys.R)
                 {

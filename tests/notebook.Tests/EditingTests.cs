@@ -72,6 +72,24 @@ namespace notebook.Tests
             }
         }
 
+        /// <summary>
+        /// Ctrl+M and Ctrl+H would reach the editor as a carriage return and a backspace, which
+        /// replace or delete the selection, unless their key press is suppressed.
+        /// </summary>
+        [Fact]
+        public void CtrlMAndCtrlHKeepTheSelectedText()
+        {
+            using (Notebook n = Written())
+            {
+                float size = n.Editor.SelectionFont.Size;
+                Assert.True(n.Key(Keys.Control | Keys.M).SuppressKeyPress);
+                Assert.Equal(size - 1, n.Editor.SelectionFont.Size);
+                Assert.True(n.Key(Keys.Control | Keys.H).SuppressKeyPress);
+                Assert.Equal(HorizontalAlignment.Center, n.Editor.SelectionAlignment);
+                Assert.Equal("hello", n.Editor.SelectedText);
+            }
+        }
+
         [Fact]
         public void SizeAndFamilyBoxesSetTheSelectionsFont()
         {

@@ -56,8 +56,13 @@ namespace notebook.Tests
 
         public void Menu(string name) { Get<ToolStripMenuItem>(name).PerformClick(); }
 
-        /// <summary>A key pressed on the form (KeyPreview is on).</summary>
-        public void Key(Keys keys) { Raise(Form, "OnKeyDown", new KeyEventArgs(keys)); }
+        /// <summary>A key pressed on the form (KeyPreview is on); returns its event, as the handler left it.</summary>
+        public KeyEventArgs Key(Keys keys)
+        {
+            KeyEventArgs e = new KeyEventArgs(keys);
+            Raise(Form, "OnKeyDown", e);
+            return e;
+        }
 
         public TreeView Tree { get { return Get<TreeView>("treeViewCatalog"); } }
         public RichTextBox Editor { get { return Get<RichTextBox>("richTextBoxContent"); } }
