@@ -494,11 +494,12 @@ namespace netbooks
             // them.
             if (richTextBoxContent.SelectedText.ToString().Trim() != "")
             {
-                System.Drawing.Font currentFont = richTextBoxContent.SelectionFont;
+                // A selection spanning two fonts has no SelectionFont: the editor's font stands in.
+                System.Drawing.Font currentFont = richTextBoxContent.SelectionFont ?? richTextBoxContent.Font;
                 System.Drawing.FontStyle newFontStyle;
                 // Only Bold is carried over. Italic and underline on the selection are dropped
                 // when the size changes.
-                if (richTextBoxContent.SelectionFont.Bold == true)
+                if (currentFont.Bold == true)
                 {
                     newFontStyle = FontStyle.Bold;
                 }
@@ -526,9 +527,10 @@ namespace netbooks
         {
             if (richTextBoxContent.SelectedText.ToString() != "")
             {
-                System.Drawing.Font currentFont = richTextBoxContent.SelectionFont;
+                // A selection spanning two fonts has no SelectionFont: the editor's font stands in.
+                System.Drawing.Font currentFont = richTextBoxContent.SelectionFont ?? richTextBoxContent.Font;
                 System.Drawing.FontStyle newFontStyle;
-                if (richTextBoxContent.SelectionFont.Bold == true)
+                if (currentFont.Bold == true)
                 {
                     newFontStyle = FontStyle.Bold;
                 }
@@ -553,7 +555,7 @@ namespace netbooks
         /// </summary>  
         private void comboBoxFamily_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Font nowfountstyle = richTextBoxContent.SelectionFont;
+            Font nowfountstyle = richTextBoxContent.SelectionFont ?? richTextBoxContent.Font;
             FontStyle newfontstyle;
 
             // The bold test reads the control's base Font, not the selection, so bold applied to
@@ -588,7 +590,7 @@ namespace netbooks
         /// </summary>  
         private void comboBoxSize_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            System.Drawing.Font nowfountstyle = richTextBoxContent.SelectionFont;
+            System.Drawing.Font nowfountstyle = richTextBoxContent.SelectionFont ?? richTextBoxContent.Font;
             System.Drawing.FontStyle newfontstyle;
 
             if (richTextBoxContent.Font.Bold == true)
@@ -633,7 +635,7 @@ namespace netbooks
         /// </summary>     
         private void buttonBold_Click(object sender, System.EventArgs e)
         {
-            Font nowfontstyle = richTextBoxContent.SelectionFont;
+            Font nowfontstyle = richTextBoxContent.SelectionFont ?? richTextBoxContent.Font;
             FontStyle newfontstyle;
             // Each toggle replaces the whole style. Applying bold removes italic and underline
             // from the selection, and the same holds for the other two.
@@ -662,7 +664,7 @@ namespace netbooks
         /// </summary>
         private void buttonItalic_Click(object sender, System.EventArgs e)
         {
-            Font nowfontstyle = richTextBoxContent.SelectionFont;
+            Font nowfontstyle = richTextBoxContent.SelectionFont ?? richTextBoxContent.Font;
             FontStyle newfontstyle;
             if (italic)
             {
@@ -690,7 +692,7 @@ namespace netbooks
         /// </summary>
         private void buttonUnderline_Click(object sender, System.EventArgs e)
         {
-            Font nowfontstyle = richTextBoxContent.SelectionFont;
+            Font nowfontstyle = richTextBoxContent.SelectionFont ?? richTextBoxContent.Font;
             FontStyle newfontstyle;
             if (underline)
             {
@@ -774,7 +776,11 @@ namespace netbooks
             {
                 // The picture is inserted by placing it on the clipboard and pasting, so whatever
                 // the user had copied before is replaced.
-                Clipboard.SetDataObject(System.Drawing.Image.FromFile(dlg.FileName, false));
+                // The clipboard keeps a copy, so the image and its file are released at once.
+                using (System.Drawing.Image image = System.Drawing.Image.FromFile(dlg.FileName, false))
+                {
+                    Clipboard.SetDataObject(image, true);
+                }
                 // The paste only happens if the editor accepts bitmap data. Otherwise the image
                 // stays on the clipboard and nothing is inserted.
                 if (richTextBoxContent.CanPaste(DataFormats.GetFormat(DataFormats.Bitmap)))
@@ -796,7 +802,7 @@ namespace netbooks
 
             DataTable dt = DBAccessOperation.Query("select * from catalog1").Tables["ds"];
             // ParentID is concatenated into a DataTable filter expression, so the caller must
-            // supply it in filter syntax. The root call passes a quoted '0'.
+            // supply it in filter syntax: every caller passes the ID quoted, as the root's '0'.
             string exp = "[ParentID]=" + ParentID;
             DataRow[] drs = dt.Select(exp);
 
@@ -819,7 +825,7 @@ namespace netbooks
                         td.Text = dr["contentTitle"].ToString();
                         //将TreeNode节点加入到目录节点
                         treeViewCatalog.Nodes.Add(td);
-                        ShowTreeview(dr["CatalogID"].ToString(), td);
+                        ShowTreeview("'" + dr["CatalogID"].ToString() + "'", td);
 
                     }
                     else
@@ -846,7 +852,7 @@ namespace netbooks
 
                         //将ListViewItem集合保存到父节点的Tag中
                         pNode.Tag = alist;
-                        ShowTreeview(dr["CatalogID"].ToString(), td1);//递归调用本身                                             
+                        ShowTreeview("'" + dr["CatalogID"].ToString() + "'", td1);//递归调用本身                                             
                     }
                 }
             }
@@ -1036,7 +1042,7 @@ namespace netbooks
                         if (InputData(r1.title, treeViewCatalog.SelectedNode.Name.ToString()))
                         {
                             treeViewCatalog.SelectedNode.Nodes.Clear();
-                            ShowTreeview(treeViewCatalog.SelectedNode.Name.ToString(), treeViewCatalog.SelectedNode);
+                            ShowTreeview("'" + treeViewCatalog.SelectedNode.Name.ToString() + "'", treeViewCatalog.SelectedNode);
                             labelMessage.Text = "新建成功,请在输入框输入你想输入的内容";
                         }
                         else
@@ -1166,9 +1172,15 @@ namespace netbooks
 
                         if (DBAccessOperation.AddEditDelete("update catalog1 set contentTitle=@title where CatalogID=@id ", oleDbParameter))
                         {
-                          
-                            // Only the catalog title changes. A note stored under the old title is
-                            // no longer found by double-click, which looks notes up by title.
+                            // Notes are looked up by title, so the entry's note takes the new title too.
+                            OleDbParameter[] contentParameter = 
+                   {
+                       new OleDbParameter("@title",OleDbType.VarChar,100),
+                       new OleDbParameter("@old",OleDbType.VarChar,100)
+                   };
+                            contentParameter[0].Value = r2.title;
+                            contentParameter[1].Value = treeViewCatalog.SelectedNode.Text;
+                            DBAccessOperation.AddEditDelete("update content set contentTitle=@title where contentTitle=@old", contentParameter);
                             refurbishCatalog();
 
                             labelMessage.Text = "重命名成功";
@@ -1203,7 +1215,7 @@ namespace netbooks
                 TreeNode parentNode = treeViewCatalog.SelectedNode.Parent;
                 string id = treeViewCatalog.SelectedNode.Parent.Name.ToString();
                 treeViewCatalog.SelectedNode.Parent.Nodes.Clear();
-                ShowTreeview(id, parentNode);
+                ShowTreeview("'" + id + "'", parentNode);
             }
 
         }
@@ -1244,9 +1256,13 @@ namespace netbooks
         {
             if (treeViewCatalog.SelectedNode != null)
             {
-                // Pasting a node onto itself is refused. Pasting onto one of its own descendants
-                // is not checked.
-                if (treeViewCatalog.SelectedNode.Name.ToString() != cut)
+                // Pasting a node onto itself or onto one of its own descendants is refused.
+                TreeNode target = treeViewCatalog.SelectedNode;
+                while (target != null && target.Name.ToString() != cut)
+                {
+                    target = target.Parent;
+                }
+                if (target == null)
                 {
                     OleDbParameter[] oleDbParameter = 
                    {
@@ -1287,7 +1303,7 @@ namespace netbooks
             if (textBoxTitle.Text.IndexOf("(内容为空)") > 0)
             {
                 // LastIndexOf keeps any earlier occurrence of the marker text in the title itself.
-                textBoxTitle.Text = textBoxTitle.Text.Substring(0, textBoxTitle.Text.LastIndexOf("(内容为空)"));
+                textBoxTitle.Text = textBoxTitle.Text.Substring(0, textBoxTitle.Text.LastIndexOf("(内容为空)")).TrimEnd();
                 labelMessage.Text = "请输入内容";
             }
         }
@@ -1558,10 +1574,12 @@ namespace netbooks
                   };
             parm1[0].Value = e.Item.Name;
             DataTable dt = DBAccessOperation.Query("select * from content where contentID=@id", parm1).Tables["ds"];//执行查询                    
-            // Assumes the note still exists. A note deleted since the search leaves no row here,
-            // and Rows[0] throws.
-            textBoxTitle.Text = dt.Rows[0][1].ToString();
-            richTextBoxContent.Rtf = dt.Rows[0][2].ToString();
+            // A note deleted since the search leaves no row here, and nothing is loaded.
+            if (dt.Rows.Count > 0)
+            {
+                textBoxTitle.Text = dt.Rows[0][1].ToString();
+                richTextBoxContent.Rtf = dt.Rows[0][2].ToString();
+            }
         }
         #endregion
 

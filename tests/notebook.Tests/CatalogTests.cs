@@ -90,6 +90,10 @@ namespace notebook.Tests
                 Assert.Equal("A2", n.Tree.Nodes.Find(A, true)[0].Text);
                 Assert.Equal(1, Notebook.Count("select * from catalog1 where contentTitle=@title and CatalogID=@id", "A2", A));
                 Assert.Equal("重命名成功", n.Message);
+                n.Select(B);
+                Notebook.Dialogs(() => n.Menu("重命名ToolStripMenuItem"), Notebook.Type("B2"));
+                n.DoubleClick(B);
+                Assert.Equal("note of B", n.Editor.Text.Trim());
             }
         }
 
@@ -126,6 +130,8 @@ namespace notebook.Tests
                 n.Select(B);
                 n.Menu("剪切ToolStripMenuItem");
                 Assert.Equal(new[] { "粘贴无效" }, Notebook.Dialogs(() => n.Menu("粘贴ToolStripMenuItem"), Notebook.Ok));
+                n.Select(B1);
+                Assert.Equal(new[] { "粘贴无效" }, Notebook.Dialogs(() => n.Menu("粘贴ToolStripMenuItem"), Notebook.Ok));
                 n.Select(A);
                 n.Menu("粘贴ToolStripMenuItem");
                 Assert.Equal("剪切成功", n.Message);
@@ -157,7 +163,7 @@ namespace notebook.Tests
                 Assert.Equal("A  (内容为空)", n.Title);
                 Assert.Equal("", n.Editor.Text);
                 Notebook.Raise(n.Editor, "OnClick", EventArgs.Empty);
-                Assert.Equal("A  ", n.Title);
+                Assert.Equal("A", n.Title);
             }
         }
     }

@@ -69,6 +69,9 @@ namespace notebook.Tests
                 n.Key(Keys.Control | Keys.M);
                 n.Key(Keys.Control | Keys.M);
                 Assert.Equal(size - 1, n.Editor.SelectionFont.Size);
+                n.Editor.Select(3, 5);
+                n.Key(Keys.Control | Keys.Q);
+                Assert.Equal(n.Editor.Font.Size + 1, n.Editor.SelectionFont.Size);
             }
         }
 
@@ -100,6 +103,9 @@ namespace notebook.Tests
                 Assert.Equal(12, n.Editor.SelectionFont.Size);
                 family.SelectedIndex = 1;
                 Assert.Equal(family.Items[1], n.Editor.SelectionFont.Name);
+                n.Editor.Select(3, 5);
+                Assert.Empty(Notebook.Dialogs(() => family.SelectedIndex = 2));
+                Assert.Equal(family.Items[2], n.Editor.SelectionFont.Name);
             }
         }
 
@@ -124,7 +130,8 @@ namespace notebook.Tests
             {
                 n.Key(Keys.Control | Keys.B);
                 Assert.True(n.Editor.SelectionFont.Bold);
-                n.Key(Keys.Control | Keys.B);
+                n.Editor.Select(3, 5);
+                Assert.Empty(Notebook.Dialogs(() => n.Key(Keys.Control | Keys.B)));
                 Assert.False(n.Editor.SelectionFont.Bold);
                 n.Key(Keys.Control | Keys.P);
                 Assert.True(n.Editor.SelectionFont.Italic);

@@ -96,6 +96,11 @@ namespace notebook.Tests
                 item.Selected = true;
                 Assert.Equal("AB", n.Title);
                 Assert.Equal("note of AB", n.Editor.Text.Trim());
+                n.Get<TextBox>("textBoxSearch").Text = "B";
+                n.DoubleClick(B);
+                Notebook.Dialogs(() => n.Menu("删除ToolStripMenuItem"), Notebook.Ok);
+                list.Items.Find("201301020000", false)[0].Selected = true;
+                Assert.Equal("note of B", n.Editor.Text.Trim());
             }
         }
 
