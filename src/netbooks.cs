@@ -210,7 +210,7 @@ namespace netbooks
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button2_ClickOpenRtf(object sender, System.EventArgs e)
+        private void buttonOpenRtf_Click(object sender, System.EventArgs e)
         {
             // 构造File Open对话框
             OpenFileDialog fileDialog = new OpenFileDialog();
@@ -234,7 +234,7 @@ namespace netbooks
         /// </summary> 
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button1_ClickSaveDatebase(object sender, System.EventArgs e)
+        private void buttonSaveDatebase_Click(object sender, System.EventArgs e)
         {
             DialogResult dr;
             // An empty title is rejected. A title made only of spaces passes.
@@ -454,7 +454,7 @@ namespace netbooks
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button2_ClickCopy(object sender, System.EventArgs e)
+        private void buttonCopy_Click(object sender, System.EventArgs e)
         {
             // Copy and cut are refused when nothing is selected, so the clipboard keeps its
             // previous contents.
@@ -468,7 +468,7 @@ namespace netbooks
             }
         }
 
-        private void button2_ClickCut(object sender, System.EventArgs e)
+        private void buttonCut_Click(object sender, System.EventArgs e)
         {
             if (richTextBoxContent.SelectedText.ToString() == "")
             {
@@ -722,10 +722,7 @@ namespace netbooks
             richTextBoxContent.SelectionAlignment = HorizontalAlignment.Center;
         }
 
-        /// <summary>
-        /// Left is bound to buttonLeft through the designer.
-        /// </summary>
-        private void buttonLeft1_Click(object sender, System.EventArgs e)
+        private void buttonLeft_Click(object sender, System.EventArgs e)
         {
             richTextBoxContent.SelectionAlignment = HorizontalAlignment.Left;
         }
@@ -750,7 +747,7 @@ namespace netbooks
             richTextBoxContent.SelectionIndent = this.richTextBoxContent.SelectionIndent - 2;
         }
 
-        private void buttonBullets_Click_1(object sender, System.EventArgs e)
+        private void buttonBullets_Click(object sender, System.EventArgs e)
         {
             if (richTextBoxContent.SelectionBullet)
             {
@@ -1355,7 +1352,7 @@ namespace netbooks
         /// <summary>
         /// 登陆处理
         /// </summary>
-        private void buttonLogin_ClickSaveRtf(object sender, EventArgs e)
+        private void buttonLogin_Click(object sender, EventArgs e)
         {
             if (textBoxPassword.Text != "")
             {
@@ -2215,7 +2212,7 @@ namespace netbooks
             this.buttonBullets.Tag = "";
             this.toolTipMessage.SetToolTip(this.buttonBullets, "项目编号(ctrl+N)");
             this.buttonBullets.UseVisualStyleBackColor = true;
-            this.buttonBullets.Click += new System.EventHandler(this.buttonBullets_Click_1);
+            this.buttonBullets.Click += new System.EventHandler(this.buttonBullets_Click);
             // 
             // buttonDecrease
             // 
@@ -2295,7 +2292,7 @@ namespace netbooks
             this.buttonLeft.Tag = "";
             this.toolTipMessage.SetToolTip(this.buttonLeft, "左对齐(ctrl+L)");
             this.buttonLeft.UseVisualStyleBackColor = true;
-            this.buttonLeft.Click += new System.EventHandler(this.buttonLeft1_Click);
+            this.buttonLeft.Click += new System.EventHandler(this.buttonLeft_Click);
             // 
             // buttonUnderline
             // 
@@ -2423,7 +2420,7 @@ namespace netbooks
             this.buttonCopy.Tag = "";
             this.toolTipMessage.SetToolTip(this.buttonCopy, "复制(ctrl+C)");
             this.buttonCopy.UseVisualStyleBackColor = true;
-            this.buttonCopy.Click += new System.EventHandler(this.button2_ClickCopy);
+            this.buttonCopy.Click += new System.EventHandler(this.buttonCopy_Click);
             // 
             // buttonCut
             // 
@@ -2439,7 +2436,7 @@ namespace netbooks
             this.buttonCut.Tag = "";
             this.toolTipMessage.SetToolTip(this.buttonCut, "剪切(ctrl+X)");
             this.buttonCut.UseVisualStyleBackColor = true;
-            this.buttonCut.Click += new System.EventHandler(this.button2_ClickCut);
+            this.buttonCut.Click += new System.EventHandler(this.buttonCut_Click);
             // 
             // buttonOpenRtf
             // 
@@ -2455,7 +2452,7 @@ namespace netbooks
             this.buttonOpenRtf.Tag = "";
             this.toolTipMessage.SetToolTip(this.buttonOpenRtf, "打开(ctrl+O)");
             this.buttonOpenRtf.UseVisualStyleBackColor = true;
-            this.buttonOpenRtf.Click += new System.EventHandler(this.button2_ClickOpenRtf);
+            this.buttonOpenRtf.Click += new System.EventHandler(this.buttonOpenRtf_Click);
             // 
             // buttonSaveDatebase
             // 
@@ -2470,7 +2467,7 @@ namespace netbooks
             this.buttonSaveDatebase.TabIndex = 3;
             this.toolTipMessage.SetToolTip(this.buttonSaveDatebase, "保存到数据库(ctrl+D)");
             this.buttonSaveDatebase.UseVisualStyleBackColor = false;
-            this.buttonSaveDatebase.Click += new System.EventHandler(this.button1_ClickSaveDatebase);
+            this.buttonSaveDatebase.Click += new System.EventHandler(this.buttonSaveDatebase_Click);
             // 
             // buttonSaveRtf
             // 
@@ -2508,7 +2505,7 @@ namespace netbooks
             this.buttonLogin.TabIndex = 0;
             this.toolTipMessage.SetToolTip(this.buttonLogin, "登陆(Enter)");
             this.buttonLogin.UseVisualStyleBackColor = false;
-            this.buttonLogin.Click += new System.EventHandler(this.buttonLogin_ClickSaveRtf);
+            this.buttonLogin.Click += new System.EventHandler(this.buttonLogin_Click);
             // 
             // netbooks
             // 
