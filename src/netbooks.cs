@@ -34,8 +34,8 @@ namespace netbooks
         private System.Windows.Forms.TabControl tabControl2;
         private System.Windows.Forms.TabPage tabPage3;
         private System.Windows.Forms.TabPage tabPage4;
-        private System.Windows.Forms.Button buttonFontSizeMax;
         private System.Windows.Forms.Button buttonFontSizeMin;
+        private System.Windows.Forms.Button buttonFontSizeMax;
         private System.Windows.Forms.Button buttonLeft;
         private System.Windows.Forms.Button buttonUnderline;
         private System.Windows.Forms.Button buttonItalic;
@@ -488,7 +488,7 @@ namespace netbooks
         /// <summary>
         /// 增大字体大小
         /// </summary>
-        private void buttonFontSizeMin_Click(object sender, EventArgs e)
+        private void buttonFontSizeMax_Click(object sender, EventArgs e)
         {
             // Whitespace-only selections are refused here. The matching decrease handler accepts
             // them.
@@ -523,7 +523,7 @@ namespace netbooks
         /// <summary>
         /// 减小字体大小
         /// </summary>
-        private void buttonFontSizeMax_Click(object sender, EventArgs e)
+        private void buttonFontSizeMin_Click(object sender, EventArgs e)
         {
             if (richTextBoxContent.SelectedText.ToString() != "")
             {
@@ -1445,13 +1445,13 @@ namespace netbooks
                 if (e.Control && e.KeyCode == Keys.Q)
                 {
                     //增大字体大小
-                    buttonFontSizeMin.PerformClick();
+                    buttonFontSizeMax.PerformClick();
 
                 }
                 if (e.Control && e.KeyCode == Keys.M)
                 {
                     //减小字体大小
-                    buttonFontSizeMax.PerformClick();
+                    buttonFontSizeMin.PerformClick();
                     e.SuppressKeyPress = true;
 
                 }
@@ -1676,8 +1676,8 @@ namespace netbooks
             this.buttonItalic = new System.Windows.Forms.Button();
             this.buttonBold = new System.Windows.Forms.Button();
             this.buttonColor = new System.Windows.Forms.Button();
-            this.buttonFontSizeMax = new System.Windows.Forms.Button();
             this.buttonFontSizeMin = new System.Windows.Forms.Button();
+            this.buttonFontSizeMax = new System.Windows.Forms.Button();
             this.buttonPaste = new System.Windows.Forms.Button();
             this.buttonCopy = new System.Windows.Forms.Button();
             this.buttonCut = new System.Windows.Forms.Button();
@@ -1747,8 +1747,8 @@ namespace netbooks
             this.tabPage1.Controls.Add(this.buttonColor);
             this.tabPage1.Controls.Add(this.comboBoxSize);
             this.tabPage1.Controls.Add(this.comboBoxFamily);
-            this.tabPage1.Controls.Add(this.buttonFontSizeMax);
             this.tabPage1.Controls.Add(this.buttonFontSizeMin);
+            this.tabPage1.Controls.Add(this.buttonFontSizeMax);
             this.tabPage1.Controls.Add(this.buttonPaste);
             this.tabPage1.Controls.Add(this.buttonCopy);
             this.tabPage1.Controls.Add(this.buttonCut);
@@ -2358,22 +2358,6 @@ namespace netbooks
             this.buttonColor.UseVisualStyleBackColor = true;
             this.buttonColor.Click += new System.EventHandler(this.buttonColor_Click);
             // 
-            // buttonFontSizeMax
-            // 
-            this.buttonFontSizeMax.AccessibleDescription = "";
-            this.buttonFontSizeMax.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("buttonFontSizeMax.BackgroundImage")));
-            this.buttonFontSizeMax.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.buttonFontSizeMax.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonFontSizeMax.ForeColor = System.Drawing.SystemColors.ButtonFace;
-            this.buttonFontSizeMax.Location = new System.Drawing.Point(236, 5);
-            this.buttonFontSizeMax.Name = "buttonFontSizeMax";
-            this.buttonFontSizeMax.Size = new System.Drawing.Size(26, 26);
-            this.buttonFontSizeMax.TabIndex = 8;
-            this.buttonFontSizeMax.Tag = "";
-            this.toolTipMessage.SetToolTip(this.buttonFontSizeMax, "减小字体(ctr+M)");
-            this.buttonFontSizeMax.UseVisualStyleBackColor = true;
-            this.buttonFontSizeMax.Click += new System.EventHandler(this.buttonFontSizeMax_Click);
-            // 
             // buttonFontSizeMin
             // 
             this.buttonFontSizeMin.AccessibleDescription = "";
@@ -2381,14 +2365,30 @@ namespace netbooks
             this.buttonFontSizeMin.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.buttonFontSizeMin.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.buttonFontSizeMin.ForeColor = System.Drawing.SystemColors.ButtonFace;
-            this.buttonFontSizeMin.Location = new System.Drawing.Point(207, 6);
+            this.buttonFontSizeMin.Location = new System.Drawing.Point(236, 5);
             this.buttonFontSizeMin.Name = "buttonFontSizeMin";
             this.buttonFontSizeMin.Size = new System.Drawing.Size(26, 26);
-            this.buttonFontSizeMin.TabIndex = 7;
+            this.buttonFontSizeMin.TabIndex = 8;
             this.buttonFontSizeMin.Tag = "";
-            this.toolTipMessage.SetToolTip(this.buttonFontSizeMin, "增大字体(ctrl+Q)");
+            this.toolTipMessage.SetToolTip(this.buttonFontSizeMin, "减小字体(ctr+M)");
             this.buttonFontSizeMin.UseVisualStyleBackColor = true;
             this.buttonFontSizeMin.Click += new System.EventHandler(this.buttonFontSizeMin_Click);
+            // 
+            // buttonFontSizeMax
+            // 
+            this.buttonFontSizeMax.AccessibleDescription = "";
+            this.buttonFontSizeMax.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("buttonFontSizeMax.BackgroundImage")));
+            this.buttonFontSizeMax.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.buttonFontSizeMax.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttonFontSizeMax.ForeColor = System.Drawing.SystemColors.ButtonFace;
+            this.buttonFontSizeMax.Location = new System.Drawing.Point(207, 6);
+            this.buttonFontSizeMax.Name = "buttonFontSizeMax";
+            this.buttonFontSizeMax.Size = new System.Drawing.Size(26, 26);
+            this.buttonFontSizeMax.TabIndex = 7;
+            this.buttonFontSizeMax.Tag = "";
+            this.toolTipMessage.SetToolTip(this.buttonFontSizeMax, "增大字体(ctrl+Q)");
+            this.buttonFontSizeMax.UseVisualStyleBackColor = true;
+            this.buttonFontSizeMax.Click += new System.EventHandler(this.buttonFontSizeMax_Click);
             // 
             // buttonPaste
             // 
