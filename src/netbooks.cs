@@ -92,17 +92,17 @@ namespace netbooks
             groupBoxSearch.Size = new System.Drawing.Size(250, 633); 
             // Font names are stored in reverse order of FontFamily.Families, so the six entries
             // added below come from the end of that list.
-            string[] pzw = new string[FontFamily.Families.Length];
+            string[] fontNames = new string[FontFamily.Families.Length];
             int i = FontFamily.Families.Length - 1;
             foreach (FontFamily font in FontFamily.Families)
             {
-                pzw[i] = font.Name.ToString(); 
+                fontNames[i] = font.Name.ToString(); 
                 i--;
             }
             //循环显示常用字体
             for (int j = 0; j < 6; j++)
             {
-                comboBoxFamily.Items.Add(pzw[j]);   
+                comboBoxFamily.Items.Add(fontNames[j]);   
             }
             comboBoxFamily.SelectedIndex = 0;   
             //循环显示字体大小
